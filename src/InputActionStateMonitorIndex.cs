@@ -43,7 +43,7 @@ namespace UnityEngine.InputSystem
             packed |= (long)mapIndex << 40;
             // Priority keeps only its low 16 bits, so Priority reads back unsigned; a priority of
             // -1 returns 65535.
-            packed |= (long)(ushort)(priority & ushort.MaxValue) << 48;
+            packed |= (long)(priority & ushort.MaxValue) << 48;
             return new InputActionStateMonitorIndex(packed);
         }
 
